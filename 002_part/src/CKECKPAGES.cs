@@ -1,0 +1,89 @@
+using UnityEngine;
+
+public class CKECKPAGES : MonoBehaviour {
+
+
+	public BUTTONINMENU buttonNext;
+	public BUTTONINMENU buttonBack;
+
+	public BUTTONLEVEL  b1;
+	public BUTTONLEVEL  b2;
+	public BUTTONLEVEL  b3;
+	public BUTTONLEVEL  b4;
+	public BUTTONLEVEL  b5;
+
+	public BUTTONLEVEL  b6;
+	public BUTTONLEVEL  b7;
+	public BUTTONLEVEL  b8;
+	public BUTTONLEVEL  b9;
+	public BUTTONLEVEL  b10;
+
+	public BUTTONLEVEL  b11;
+	public BUTTONLEVEL  b12;
+
+	public BUTTONLEVEL  b13;
+	public BUTTONLEVEL  b14;
+
+
+	/// <summary>
+	/// true is the first page: b1 to b12 shown, b13 and b14 hidden, only Next active.
+	/// </summary>
+	private bool sasay;
+
+
+	// Use this for initialization
+	void Start () {
+
+		sasay = true;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if (sasay){
+			buttonBack.blocked=true;
+			buttonNext.blocked=false;
+			press1(false);
+			press2(true);
+		}
+		else{
+			buttonBack.blocked=false;
+			buttonNext.blocked=true;
+			press1(true);
+			press2(false);
+		}
+
+		// The blocked button never reports a press, so only one toggle can happen per frame; the
+		// new page is applied on the next Update.
+		if (buttonNext.isPressed()){
+			sasay=!sasay;
+				}
+		if (buttonBack.isPressed()){
+			sasay=!sasay;
+		}
+	}
+
+	private void press1(bool b)
+	{
+		b1.hide=b;
+		b2.hide=b;
+		b3.hide=b;
+		b4.hide=b;
+		b5.hide=b;
+		b6.hide=b;
+		b7.hide=b;
+		b8.hide=b;
+		b9.hide=b;
+		b10.hide=b;
+		b11.hide=b;
+		b12.hide=b;
+	}
+
+	private void press2(bool b)
+	{
+		b13.hide=b;
+		b14.hide=b;
+	}
+				 
+
+}
