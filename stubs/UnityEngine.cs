@@ -36,7 +36,7 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			var c = new T { gameObject = this, name = name };
+			var c = new T { gameObject = this };
 			components.Add(c);
 			return c;
 		}
@@ -45,9 +45,10 @@ namespace UnityEngine
 	// The engine's part: it sets a scene's serialized fields and plays its frames.
 	public static class Engine
 	{
+		const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
 		public static void SetField(object target, string field, object value) =>
-			target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-				.SetValue(target, value);
+			target.GetType().GetField(field, All).SetValue(target, value);
 
 		// One frame: Start once on each script that has not started, then Update, then OnGUI.
 		public static void Frame()
@@ -62,8 +63,7 @@ namespace UnityEngine
 			GameObject.scene.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 
 		static void Call(MonoBehaviour s, string method) =>
-			s.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-				?.Invoke(s, null);
+			s.GetType().GetMethod(method, All)?.Invoke(s, null);
 	}
 
 	public static class Application
@@ -87,7 +87,7 @@ namespace UnityEngine
 		public static void Save() { }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Stationary, Ended }
 	public struct Touch { public Vector2 position; public TouchPhase phase; }
 	public static class Input { public static Touch[] touches = new Touch[0]; }
 	public static class Screen { public static int width = 800, height = 480; }

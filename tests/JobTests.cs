@@ -5,9 +5,9 @@ using Xunit;
 // One class: the stand-in's state is static, so these must not run in parallel.
 public class JobTests
 {
-	static T Button<T>(string name, float x, float y) where T : BUTTONBASE, new()
+	static T Button<T>(float x, float y) where T : BUTTONBASE, new()
 	{
-		var b = new GameObject(name).AddComponent<T>();
+		var b = new GameObject("button").AddComponent<T>();
 		Engine.SetField(b, "image", new Texture { width = 50, height = 50 });
 		Engine.SetField(b, "position", new Vector2(x, y));
 		return b;
@@ -16,8 +16,7 @@ public class JobTests
 	// Touches at GUI points (y from the top); the engine gives them with y from the bottom.
 	static void Frame(TouchPhase phase, params float[] xy)
 	{
-		Input.touches = Enumerable.Range(0, xy.Length / 2)
-			.Select(i => new Touch { position = new Vector2(xy[2 * i], Screen.height - xy[2 * i + 1]), phase = phase }).ToArray();
+		Input.touches = xy.Chunk(2).Select(p => new Touch { position = new Vector2(p[0], Screen.height - p[1]), phase = phase }).ToArray();
 		Engine.Frame();
 	}
 
@@ -26,16 +25,15 @@ public class JobTests
 	{
 		Application.LoadLevel("menu");
 		var audio = new GameObject("audio");
-		var play = Button<BUTTONINMENU>("play", 100, 100);
+		var play = Button<BUTTONINMENU>(100, 100);
 		Engine.SetField(play, "buttonName", "play");
 		Frame(TouchPhase.Ended, 10, 10);
-		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.Single(GUI.drawn);
 		play.blocked = true;
 		Frame(TouchPhase.Ended, 120, 120);
-		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.Empty(GUI.drawn);
 		Assert.False(audio.audio.isPlaying);
+		Assert.Equal("menu", Application.loadedLevelName);
 		play.blocked = false;
 		Frame(TouchPhase.Ended, 120, 120);
 		Assert.True(audio.audio.isPlaying);
@@ -46,19 +44,17 @@ public class JobTests
 	public void LevelButton()
 	{
 		Application.LoadLevel("LEVELS");
-		var level = Button<BUTTONLEVEL>("b", 100, 100);
+		var level = Button<BUTTONLEVEL>(100, 100);
 		level.buttonName = "scene_level20";
 		var hover = new Texture { width = 40, height = 20 };
 		Engine.SetField(level, "hover", hover);
 		Frame(TouchPhase.Ended, 120, 120);
-		Assert.Equal("LEVELS", Application.loadedLevelName);
-		Assert.Same(hover, GUI.drawn.Single().texture);
-		Assert.Equal(40, GUI.drawn.Single().rect.width);
+		Assert.Equal((hover, 40f), (GUI.drawn.Single().texture, GUI.drawn.Single().rect.width));
 		PlayerPrefs.SetString("scene_level20", "scene_level20");
 		level.hide = true;
 		Frame(TouchPhase.Ended, 120, 120);
-		Assert.Equal("LEVELS", Application.loadedLevelName);
 		Assert.Empty(GUI.drawn);
+		Assert.Equal("LEVELS", Application.loadedLevelName);
 		level.hide = false;
 		Frame(TouchPhase.Ended, 120, 120);
 		Assert.Equal("scene_level20", PlayerPrefs.GetString("selectLelel"));
@@ -69,9 +65,9 @@ public class JobTests
 	public void LevelPages()
 	{
 		Application.LoadLevel("LEVELS");
-		var next = Button<BUTTONINMENU>("next", 700, 400);
-		var back = Button<BUTTONINMENU>("back", 0, 400);
-		var levels = Enumerable.Range(1, 14).Select(i => Button<BUTTONLEVEL>("b" + i, 0, 0)).ToArray();
+		var next = Button<BUTTONINMENU>(700, 400);
+		var back = Button<BUTTONINMENU>(0, 400);
+		var levels = Enumerable.Range(1, 14).Select(i => Button<BUTTONLEVEL>(0, 0)).ToArray();
 		var pages = new GameObject("pages").AddComponent<CKECKPAGES>();
 		(pages.buttonNext, pages.buttonBack) = (next, back);
 		for (int i = 0; i < 14; i++)
@@ -119,21 +115,15 @@ public class JobTests
 	public void CarControls()
 	{
 		Application.LoadLevel("scene_level2");
-		var up = Button<ButtonController>("up", 0, 0);
-		var down = Button<ButtonController>("down", 100, 0);
-		var right = Button<ButtonController>("right", 200, 0);
-		var left = Button<ButtonController>("left", 300, 0);
+		var b = new[] { 0, 100, 200, 300 }.Select(x => Button<ButtonController>(x, 0)).ToArray();
 		var car = new GameObject("car").AddComponent<ControllerCarCount>();
-		(car.up, car.down, car.right, car.left) = (up, down, right, left);
+		(car.up, car.down, car.right, car.left) = (b[0], b[1], b[2], b[3]);
 		Frame(TouchPhase.Stationary, 10, 10, 210, 10, 310, 10);
-		Assert.Equal(1, ControllerCarCount.getValueUp());
-		Assert.Equal(0, ControllerCarCount.getValueDown());
-		Assert.Equal(1, ControllerCarCount.getValuLR());
+		Assert.Equal((1f, 0f, 1f), (ControllerCarCount.getValueUp(), ControllerCarCount.getValueDown(), ControllerCarCount.getValuLR()));
 		Frame(TouchPhase.Stationary, 310, 10);
 		Assert.Equal(-1, ControllerCarCount.getValuLR());
 		Frame(TouchPhase.Ended);
-		Assert.Equal(0, ControllerCarCount.getValueUp());
-		Assert.Equal(0, ControllerCarCount.getValuLR());
+		Assert.Equal((0f, 0f), (ControllerCarCount.getValueUp(), ControllerCarCount.getValuLR()));
 	}
 
 	[Fact]
