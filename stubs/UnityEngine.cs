@@ -90,7 +90,7 @@ namespace UnityEngine
 	public enum TouchPhase { Stationary, Ended }
 	public struct Touch { public Vector2 position; public TouchPhase phase; }
 	public static class Input { public static Touch[] touches = new Touch[0]; }
-	public static class Screen { public static int width = 800, height = 480; }
+	public static class Screen { public static int height = 480; }
 
 	public struct Vector2
 	{

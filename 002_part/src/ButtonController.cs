@@ -23,7 +23,6 @@ public class ButtonController : BUTTONBASE {
 			if (pInset.Contains(point) && touch.phase != TouchPhase.Ended)
 			{
 				pressed = true;
-				pointPressed = touch.position;
 				break;
 			}
 		}
