@@ -28,42 +28,42 @@ public class CKECKPAGES : MonoBehaviour {
 	/// <summary>
 	/// true is the first page: b1 to b12 shown, b13 and b14 hidden, only Next active.
 	/// </summary>
-	private bool sasay;
+	private bool firstPage;
 
 
 	// Use this for initialization
 	void Start () {
 
-		sasay = true;
+		firstPage = true;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
-		if (sasay){
+		if (firstPage){
 			buttonBack.blocked=true;
 			buttonNext.blocked=false;
-			press1(false);
-			press2(true);
+			hideFirstPage(false);
+			hideSecondPage(true);
 		}
 		else{
 			buttonBack.blocked=false;
 			buttonNext.blocked=true;
-			press1(true);
-			press2(false);
+			hideFirstPage(true);
+			hideSecondPage(false);
 		}
 
 		// The blocked button never reports a press, so only one toggle can happen per frame; the
 		// new page is applied on the next Update.
 		if (buttonNext.isPressed()){
-			sasay=!sasay;
+			firstPage=!firstPage;
 				}
 		if (buttonBack.isPressed()){
-			sasay=!sasay;
+			firstPage=!firstPage;
 		}
 	}
 
-	private void press1(bool b)
+	private void hideFirstPage(bool b)
 	{
 		b1.hide=b;
 		b2.hide=b;
@@ -79,7 +79,7 @@ public class CKECKPAGES : MonoBehaviour {
 		b12.hide=b;
 	}
 
-	private void press2(bool b)
+	private void hideSecondPage(bool b)
 	{
 		b13.hide=b;
 		b14.hide=b;
