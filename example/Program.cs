@@ -1,4 +1,4 @@
-// The start: does the engine's part (stubs/UnityEngine) and plays the game's scenes with touches.
+// The example: does the engine's part (stubs/UnityEngine) and plays the game's scenes with touches.
 using System;
 using System.Linq;
 using UnityEngine;

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // One class: the stand-in's state is static, so these must not run in parallel.
-public class JobTests
+public class GameTests
 {
 	static T Button<T>(float x, float y) where T : BUTTONBASE, new()
 	{
